@@ -195,7 +195,7 @@ namespace TTR01U21
             for (int i = 0; i < (NBYTES - 8) / 2; i++)
             {
                 Nullable<int> v = dataTable.Rows[0][i] as Nullable<int>;
-                if (v == null) v = CommForm.DefaultValue(40601 + i);
+                if (v == null) v = CommForm.DefaultValue(40603 + i);
                 c[2 * i] = (byte)(v >> 8);
                 c[2 * i + 1] = (byte)(v);
             }

@@ -314,6 +314,7 @@ namespace TTR01U21
             this.gridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.gridView.Size = new Size(875, 594);
             this.gridView.TabIndex = 3;
+            this.gridView.UserDeletedRow += new DataGridViewRowEventHandler(this.gridView_UserDeletedRow);
             // 
             // сNrec
             // 

@@ -541,6 +541,8 @@ namespace TTR01U21
             this.gridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridView.Size = new System.Drawing.Size(1032, 241);
             this.gridView.TabIndex = 2;
+            this.gridView.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.gridView_UserDeletingRow);
+            this.gridView.UserDeletedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.gridView_UserDeletedRow);
             this.context.BackColor = System.Drawing.Color.WhiteSmoke;
             this.context.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsMenuItem});

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace TTR01U21
+{
+	public partial class RngeForm : Form
+	{
+		public RngeForm()
+		{
+			InitializeComponent();
+		}
+	}
+}

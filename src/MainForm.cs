@@ -148,9 +148,13 @@ namespace TTR01U21
             WriteRegisters(40603, commCtrl.GetBytes());
         }
 
-        // Заводские настройки систем A и B по конфигурации
+        // Заводские настройки датчиков, систем A и B по конфигурации
         internal void WriteDefaults(int conf)
         {
+            byte[] sens = new byte[SensCtrl.NBYTES];
+            for (int i = 0; i < sens.Length / 2; i++)
+                BELE.int2be(sens, SensForm.DefaultValue(40801 + i), 2 * i);
+            WriteRegisters(40801, sens);
             WriteRegisters(41101, SettForm.DefaultBytes(conf >> 4, 0xA));
             WriteRegisters(41301, SettForm.DefaultBytes(conf & 15, 0xB));
         }

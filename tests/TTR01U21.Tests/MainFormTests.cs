@@ -105,6 +105,11 @@ namespace TTR01U21.Tests
                 Device.Call(settB, "change_Click", settB, EventArgs.Empty);
                 Device.Wait(() => 6.Equals(Row(form, "settCtrlB")["Kupr"]));
                 Assert.Equal(5, Row(form, "settCtrlA")["Kupr"]);
+                InfoCtrl info = Ctrl<InfoCtrl>(form, "infoCtrl");
+                info.GetType().GetField("ChangeTag", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(info, 40309);
+                Answer(f => { ((InfoForm)f).UserText = "Котельная 2"; f.DialogResult = DialogResult.Yes; });
+                Device.Call(info, "change_Click", info, EventArgs.Empty);
+                Device.Wait(() => info.Get_Text().StartsWith("Котельная 2\0"));
                 form.WriteRegister(40809, -120);
                 Device.Wait(() => (-120).Equals(Row(form, "sensCtrl")["Zer1"]));
                 // новый адрес прибора: программа идет за ним
@@ -126,6 +131,7 @@ namespace TTR01U21.Tests
                 Assert.Equal(6, Row(form, "settCtrlB")["Ntav"]);
                 Assert.Equal(4, Row(form, "settCtrlA")["Ntav"]);
                 Assert.Equal(10, Row(form, "settCtrlB")["Tupr"]);
+                Device.Wait(() => 0.Equals(Row(form, "sensCtrl")["Zer1"]));
                 form.Dispose();
             }
         }

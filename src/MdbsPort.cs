@@ -143,7 +143,10 @@ namespace TTR01U21 {
         queue.Enqueue(request);
         Monitor.Pulse(queue);
       }
-      if (thread==null) Close();
+      if (thread==null) {
+        Message("Порт не открыт");
+        Close();
+      }
     }
 
     private void Work (object tout)

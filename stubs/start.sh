@@ -18,10 +18,10 @@ if ! pgrep -f "ttr01a.py $DIR/dev" >/dev/null; then
 fi
 ln -sf "$(readlink -f "$DIR/host")" /dev/ttyUSB7
 if command -v cupsd >/dev/null; then
-  pgrep -x cupsd >/dev/null || cupsd
+  pgrep -x cupsd >/dev/null || cupsd || true
   for i in $(seq 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.1; done
-  lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -E -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd
-  lpadmin -d PDF
+  lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -E -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd || true
+  lpadmin -d PDF || true
 fi
 echo "Заглушка ТТР-01А: порт /dev/ttyUSB7 (адрес 247, RTU); журнал $DIR/device.log"
 [ $# -gt 0 ] && LD_PRELOAD="$DIR/ttyshim.so" exec "$@"

@@ -100,13 +100,13 @@ namespace TTR01U21.Tests
                 Device.Wait(() => Row(form, "settCtrlB")["Kupr"] is int);
                 // система B: +200 к регистру системы A
                 SettCtrl settB = Ctrl<SettCtrl>(form, "settCtrlB");
-                settB.GetType().GetField("ChangeTag", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(settB, 41105);
+                Device.Set(settB, "ChangeTag", 41105);
                 Answer(f => { Device.Call(f, "btUp_Click", f, EventArgs.Empty); f.DialogResult = DialogResult.Yes; });
                 Device.Call(settB, "change_Click", settB, EventArgs.Empty);
                 Device.Wait(() => 6.Equals(Row(form, "settCtrlB")["Kupr"]));
                 Assert.Equal(5, Row(form, "settCtrlA")["Kupr"]);
                 InfoCtrl info = Ctrl<InfoCtrl>(form, "infoCtrl");
-                info.GetType().GetField("ChangeTag", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(info, 40309);
+                Device.Set(info, "ChangeTag", 40309);
                 Answer(f => { ((InfoForm)f).UserText = "Котельная 2"; f.DialogResult = DialogResult.Yes; });
                 Device.Call(info, "change_Click", info, EventArgs.Empty);
                 Device.Wait(() => info.Get_Text().StartsWith("Котельная 2\0"));

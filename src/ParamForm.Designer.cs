@@ -4,14 +4,14 @@ using System.Drawing;
 
 namespace TTR01U21
 {
-	partial class SensForm
+	partial class ParamForm
 	{
 		private System.ComponentModel.IContainer components = null;
 		private Button btNo;
 		private Button btYes;
 		private Button btDown;
 		private Button btUp;
-		private Label lbMess;
+		protected Label lbMess;
 		private Label lbParam;
 
 		protected override void Dispose(bool disposing)
@@ -141,7 +141,7 @@ namespace TTR01U21
 			this.ForeColor = Color.Black;
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
-			this.Name = "SensForm";
+			this.Name = "ParamForm";
 			this.ShowIcon = false;
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;

@@ -217,7 +217,7 @@ namespace TTR01U21
       if (v.HasValue) stb.AppendLine(@" -Тнв откл. СО, 'C:             " + ToffToString(v.Value));
 
       stb.AppendLine(@" Темп. график Т* = f(T2)");
-      v = row["Toff"] as int?;
+      v = row["Tgrf"] as int?;
       if (v.HasValue) stb.AppendLine(@" -смещение, 'C:                 " + ValuToString(v.Value));
       v = row["GTp0"] as int?;
       if (v.HasValue) stb.AppendLine(@" -максимум, 'C:                 " + ValuToString(v.Value));

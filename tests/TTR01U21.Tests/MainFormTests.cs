@@ -253,6 +253,7 @@ namespace TTR01U21.Tests
                 doc.Print();
                 Assert.True(pc.GetPreviewPageInfo().Length >= 2);
                 Assert.Contains("Параметры системы B", form.ParamText());
+                Assert.Contains(" -смещение, 'C:                 0", form.ParamText());   // 41118, не Toff (-64)
                 HrecPrntCtrl prn = Ctrl<HrecPrntCtrl>(form, "hrecPrntCtrl");
                 prn.dataTable = Ctrl<HrecCtrl>(form, "hrecCtrl").Get_DataTable();
                 prn.Number = "000123";

@@ -724,25 +724,25 @@ namespace TTR01U21
 			}
 			switch (e.KeyValue)
 			{
-				case 107: //+
-				case 187: //+ Shift
+				case (int)Keys.Add: //+
+				case (int)Keys.Oemplus: //+ Shift
 					ZoomIn();
 					break;
-				case 109: //-
-				case 189: //- Shift
+				case (int)Keys.Subtract: //-
+				case (int)Keys.OemMinus: //- Shift
 					ZoomOut();
 					break;
-				case 37: //left
+				case (int)Keys.Left: //left
 					ShiftLeft();
 					break;
-				case 39: //right
+				case (int)Keys.Right: //right
 					ShiftRight();
 					break;
-				case 38: //up
+				case (int)Keys.Up: //up
 					break;
-				case 108:
+				case (int)Keys.Separator:
 					break;
-				case 188:
+				case (int)Keys.Oemcomma:
 					break;
 			}
 			if (e.KeyCode == Keys.Return)

@@ -133,7 +133,7 @@ namespace TTR01U21
             toolStripMenuItem7.Image = global::TTR01U21.Properties.Resources.Ok;
             toolStripMenuItem7.Name = "toolStripMenuItem7";
             toolStripMenuItem7.Padding = new System.Windows.Forms.Padding(0);
-            toolStripMenuItem7.Size = new System.Drawing.Size(180, MarginB);
+            toolStripMenuItem7.Size = new System.Drawing.Size(180, 20);
             toolStripMenuItem7.Text = "легенда";
             toolStripMenuItem7.Click += new System.EventHandler(tsLegend_Click);
             // 
@@ -276,7 +276,7 @@ namespace TTR01U21
         public void NewChartData(DataTable dTable)
         {
             ClearData();
-            List<FrecChartDataStruct> cardlist = new List<FrecChartDataStruct>();
+            List<FrecChartDataStruct> tmpList = new List<FrecChartDataStruct>();
 
             for (int i = dTable.Rows.Count; i > 0; i--)
             {
@@ -294,11 +294,11 @@ namespace TTR01U21
                 T[9] = ((sr["T1mn"] as Int32?) ?? TERR);
                 T[10] = ((sr["T5mx"] as Int32?) ?? TERR);
                 T[11] = ((sr["T5mn"] as Int32?) ?? TERR);
-                cardlist.Add(new FrecChartDataStruct((Int32)sr["Date"], T));
+                tmpList.Add(new FrecChartDataStruct((Int32)sr["Date"], T));
             }
-            cardlist.Sort(CompareFrecChartDataStruct);
+            tmpList.Sort(CompareFrecChartDataStruct);
             Int32 st = 0;
-            foreach (FrecChartDataStruct dat in cardlist)
+            foreach (FrecChartDataStruct dat in tmpList)
             {
                 if (0 == st)
                 {
@@ -734,7 +734,7 @@ namespace TTR01U21
         protected override void OnPaint(PaintEventArgs e)
         {
             /* создания пластины для рисования ChartPA */
-            ChartPA = new RectangleF(40, MarginT, this.Width - MarginL - MarginR, this.Height - MarginB - MarginT);
+            ChartPA = new RectangleF(MarginL, MarginT, this.Width - MarginL - MarginR, this.Height - MarginB - MarginT);
             CWf = ChartPA.Width / SC;
             CHf = ChartPA.Height / (YMax - YMin);
             Graphics g = e.Graphics; /* Графика */
@@ -797,8 +797,8 @@ namespace TTR01U21
                 {
                     float x = e.Location.X - ChartPA.X;
                     float fm = x / ChartPA.Width;
-                    float fmarker = (float)(MarkerX - Xmin) / (float)SC;
-                    IsMarkerCaptured = Math.Abs(fm - fmarker) < (1.0f / 64) ? true : false;
+                    float fmarker = (float)(MarkerX - Xmin) / SC;
+                    IsMarkerCaptured = Math.Abs(fm - fmarker) < (1.0f / 64);
                 }
             }
         }
@@ -875,13 +875,13 @@ namespace TTR01U21
             }
             switch (e.KeyValue)
             {
-                case 107: case 187: ZoomIn(); break;
-                case 109: case 189: ZoomOut(); break;
-                case 37: ShiftLeft(); break;
-                case 39: ShiftRight(); break;
-                case 38: break; // up
-                case 108: break; // separator
-                case 188: break; // <
+                case (int)Keys.Add: case (int)Keys.Oemplus: ZoomIn(); break;
+                case (int)Keys.Subtract: case (int)Keys.OemMinus: ZoomOut(); break;
+                case (int)Keys.Left: ShiftLeft(); break;
+                case (int)Keys.Right: ShiftRight(); break;
+                case (int)Keys.Up: break; // up
+                case (int)Keys.Separator: break; // separator
+                case (int)Keys.Oemcomma: break; // <
             }
             if (e.KeyCode == Keys.Return) MarkerSwitch();
         }

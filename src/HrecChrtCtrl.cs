@@ -679,7 +679,7 @@ namespace TTR01U21
                 {
                     float x = e.Location.X - ChartPA.X;
                     float mx = x / ChartPA.Width;
-                    float xm = (float)(MarkerX - Xmin) / (float)SC;
+                    float xm = (float)(MarkerX - Xmin) / SC;
                     IsMarkerCaptured = (Math.Abs(mx - xm) < 1.0 / 64.0);
                 }
             }
@@ -702,7 +702,7 @@ namespace TTR01U21
 
                 if (IsLegendCaptured)
                 {
-                    PointF p = (PointF)e.Location;
+                    PointF p = e.Location;
                     p.X -= PointLegendCaptured.X;
                     p.Y -= PointLegendCaptured.Y;
                     PointLegendCaptured = e.Location;
@@ -768,17 +768,17 @@ namespace TTR01U21
             }
             switch (e.KeyValue)
             {
-                case 107: case 187: // "+" "="
+                case (int)Keys.Add: case (int)Keys.Oemplus: // "+" "="
                     ZoomIn(); break;
-                case 109: case 189: // "-" "_"
+                case (int)Keys.Subtract: case (int)Keys.OemMinus: // "-" "_"
                     ZoomOut(); break;
-                case 37: // "←"
+                case (int)Keys.Left: // "←"
                     ShiftLeft(); break;
-                case 39: // "→"
+                case (int)Keys.Right: // "→"
                     ShiftRight(); break;
-                case 38: // "↑"
-                case 108:
-                case 188:
+                case (int)Keys.Up: // "↑"
+                case (int)Keys.Separator:
+                case (int)Keys.Oemcomma:
                     break;
             }
             if (e.KeyCode == Keys.Return)

@@ -21,11 +21,11 @@ namespace TTR01U21
         // Блоки параметров: первый регистр, байтов, маркер
         private static readonly int[,] Blocks =
         {
-            { 40301, 128, TAG_INFO },
-            { 40601, 12, TAG_COMM },
-            { 40801, 32, TAG_SENS },
-            { 41101, 188, TAG_SETA },
-            { 41301, 188, TAG_SETB },
+            { 40301, InfoCtrl.NBYTES, TAG_INFO },
+            { 40601, CommCtrl.NBYTES, TAG_COMM },
+            { 40801, SensCtrl.NBYTES, TAG_SENS },
+            { 41101, SettCtrl.NBYTES, TAG_SETA },
+            { 41301, SettCtrl.NBYTES, TAG_SETB },
         };
         // Порт Modbus
         internal readonly MdbsPort mdbsPort;

@@ -62,10 +62,10 @@ namespace TTR01U21
             if (NotError)
             {
                 ctrlTime.UpdateView(row, TimeCtrl.FromBytes(bbb), bbb[3] & 1);
-                UpdateAddr(row, (int)BELE.be2u16(bbb, 4));
-                UpdateBode(row, (int)BELE.be2u16(bbb, 6));
-                UpdateMode(row, (int)BELE.be2u16(bbb, 8));
-                UpdateTout(row, (int)BELE.be2u16(bbb, 10));
+                UpdateAddr(row, BELE.be2u16(bbb, 4));
+                UpdateBode(row, BELE.be2u16(bbb, 6));
+                UpdateMode(row, BELE.be2u16(bbb, 8));
+                UpdateTout(row, BELE.be2u16(bbb, 10));
             }
         }
 
@@ -166,10 +166,10 @@ namespace TTR01U21
         private void change_Click(object sender, EventArgs e)
         {
             // Получить адрес регистра для записи
-            int reg_hex = ChangeTag;
+            int addr = ChangeTag;
             // Адрес регистра в модели
             string ColumnName = "";
-            switch (reg_hex)
+            switch (addr)
             {
                 case 40603: ColumnName = "Addr"; break;
                 case 40604: ColumnName = "Bode"; break;
@@ -179,12 +179,12 @@ namespace TTR01U21
             // Первоначальное значение формы
             Nullable<int> val = dataTable.Rows[0][ColumnName] as Nullable<int>;
             // Форма задания сетевого адреса
-            CommForm form = new CommForm(reg_hex, val == null ? CommForm.DefaultValue(reg_hex) : (int)val);
+            CommForm form = new CommForm(addr, val == null ? CommForm.DefaultValue(addr) : (int)val);
             // Проверка значения в форме
             if (DialogResult.Yes == form.ShowDialog())
             {
                 // записать введенное значение в регистр
-                mainForm.WriteRegister(reg_hex, form.Val);
+                mainForm.WriteRegister(addr, form.Val);
             }
         }
         // Сформировать массив байтов для записи в регистры

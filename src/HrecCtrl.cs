@@ -308,17 +308,17 @@ namespace TTR01U21
             return sb.ToString();
         }
 
-        public static string OutpToString(int dinp)
+        public static string OutpToString(int outp)
         {
             StringBuilder sb = new StringBuilder(32);
             for (int i = 4; i < 8; i++)
             {
-                if ((dinp & (1 << i)) != 0)
+                if ((outp & (1 << i)) != 0)
                     sb.AppendFormat("H{0} ", i - 3);
             }
             for (int i = 0; i < 4; i++)
             {
-                if ((dinp & (1 << i)) != 0)
+                if ((outp & (1 << i)) != 0)
                     sb.AppendFormat("K{0} ", i + 1);
             }
             return sb.ToString();

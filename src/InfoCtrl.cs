@@ -228,8 +228,7 @@ namespace TTR01U21
         {
             if (Edit != null)
             {
-                int edit = Edit.Value;
-                row["Edit"] = (edit);
+                row["Edit"] = Edit.Value;
             }
         }
 
@@ -237,7 +236,7 @@ namespace TTR01U21
         {
             if (str != null)
             {
-                row["Vers"] = (str);
+                row["Vers"] = str;
                 lbVers.Text = str;
             }
         }
@@ -246,7 +245,7 @@ namespace TTR01U21
         {
             if (str != null)
             {
-                row["Numb"] = (str);
+                row["Numb"] = str;
                 lbNumb.Text = str;
                 mainForm.UpdateWindowText(String.Concat('№', str));
             }
@@ -256,15 +255,14 @@ namespace TTR01U21
         {
             if (str != null)
             {
-                row["Text"] = (str);
+                row["Text"] = str;
                 lbText.Text = str;
             }
         }
 
         public static String BytesToString(byte[] bbb, int i, int n)
         {
-            Encoding u8 = Encoding.GetEncoding(1251);
-            return u8.GetString(bbb, i, n);
+            return Encoding.GetEncoding(1251).GetString(bbb, i, n);
         }
 
         private void lb_MouseDown(object sender, MouseEventArgs e)

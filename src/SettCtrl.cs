@@ -99,7 +99,7 @@ namespace TTR01U21 {
             DataRow row = ClearData();
             if( NotError ) {
                 ctrlTime.UpdateView(row,
-                        TimeCtrl.FromBytes(bbb), ((int)bbb[3]) & 1);
+                        TimeCtrl.FromBytes(bbb), bbb[3] & 1);
                 for( int i = 3; i < 94; i++ )
                     row[i] = BELE.be2i16(bbb, i * 2);
                 UpdateView(row, BELE.be2u16(bbb, 4));
@@ -212,7 +212,6 @@ namespace TTR01U21 {
 		private void UpdateCon1(DataRow row) {
 			int? ovalue;
 			// конфигурационные параметры
-            ovalue = null;
 			ovalue = row["ModC"] as int?;
 			if( ovalue.HasValue )
 				l1ModC.Text = ModCToString(ovalue.Value);
@@ -444,7 +443,6 @@ namespace TTR01U21 {
 		private void UpdateCon2(DataRow row) {
 			int? ovalue;
 			// конфигурационные параметры
-			ovalue = null;
 			ovalue = row["ModC"] as int?;
 			if( ovalue.HasValue )
 				l2ModC.Text = ModCToString(ovalue.Value);
@@ -604,7 +602,6 @@ namespace TTR01U21 {
 		private void UpdateCon4(DataRow row) {
 			int? ovalue;
 			// конфигурационные параметры
-			ovalue = null;
 			ovalue = row["ModC"] as int?;
 			if( ovalue.HasValue )
 				l4ModC.Text = MpppToString(ovalue.Value);

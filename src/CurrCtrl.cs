@@ -491,16 +491,16 @@ namespace TTR01U21
             }
         }
 
-        private void UpdateMods(DataRow row, Int32? whmo)
+        private void UpdateMods(DataRow row, Int32? value)
         {
-            if (whmo != null)
+            if (value != null)
             {
                 Color YELLOW = Color.Gold;
                 Color GREEN = Color.LightGreen;
                 Color BRIGHT = Color.Tomato;
                 Color BLACK = Color.Black;
 
-                int Mods = (int)whmo;
+                int Mods = (int)value;
                 row["Mods"] = Mods;
 
                 if ((Mods & 0x0001) != 0) lbWKСB.BackColor = GREEN;
@@ -527,70 +527,70 @@ namespace TTR01U21
             }
         }
 
-        private void UpdateFlts(DataRow row, Int32? whff)
+        private void UpdateFlts(DataRow row, Int32? value)
         {
-            if (whff != null)
+            if (value != null)
             {
                 Color BRIGHT = Color.Tomato;
 
-                int Flts = (int)whff;
+                int Flts = (int)value;
                 row["Flts"] = Flts;
                 if ((Flts & 0xFF) != 0) lbFLTS.BackColor = BRIGHT;
             }
         }
 
-        private void UpdateFlag(DataRow row, int? nullable)
+        private void UpdateFlag(DataRow row, int? value)
         {
-            if (nullable != null)
+            if (value != null)
             {
                 Color BRIGHT = Color.Tomato;
-                int Flag = (int)nullable;
+                int Flag = (int)value;
                 row["Flag"] = Flag;
                 if ((Flag & 0x0008) != 0) lbCLCK.BackColor = BRIGHT;
             }
         }
 
-        private void UpdateChip(DataRow row, Int32? nullable)
+        private void UpdateChip(DataRow row, Int32? value)
         {
-            if (nullable != null)
+            if (value != null)
             {
-                int Temp = (int)nullable;
+                int Temp = (int)value;
                 row["Chip"] = Temp;
                 lbChip.Text = TermToString(Temp);
                 lbChip.ForeColor = (Temp > 6500) ? Color.Tomato : Color.Black;
             }
         }
 
-        private void UpdateUbat(DataRow row, Int32? nullable)
+        private void UpdateUbat(DataRow row, Int32? value)
         {
-            if (nullable != null)
+            if (value != null)
             {
-                int Temp = (int)nullable;
+                int Temp = (int)value;
                 row["Ubat"] = Temp;
                 lbUbat.Text = String.Format("{0:F2}", (double)Temp / 100);
                 lbUbat.ForeColor = (Temp < 250) ? Color.Tomato : Color.Black;
             }
         }
 
-        private void UpdateTset(DataRow row, int? nullable, string rstr, int conf)
+        private void UpdateTset(DataRow row, int? value, string column, int conf)
         {
-            if (nullable != null)
+            if (value != null)
             {
-                int Temp = (int)nullable;
-                row[rstr] = Temp;
-                Label lb = (rstr == "TstA") ? lbTsA : lbTsB;
+                int Temp = (int)value;
+                row[column] = Temp;
+                Label lb = (column == "TstA") ? lbTsA : lbTsB;
                 lb.Text = (Temp <= 0 && conf == 2) ? "ВЫКЛ" : TermToString(Temp);
             }
         }
 
-        private void UpdateTinp(DataRow row, int? nullable, string rstr)
+        private void UpdateTinp(DataRow row, int? value, string column)
         {
-            if (nullable != null)
+            if (value != null)
             {
-                int Temp = (int)nullable;
-                row[rstr] = Temp;
+                int Temp = (int)value;
+                row[column] = Temp;
 
-                switch (rstr)
+                switch (column)
                 {
                     case "Tin1": lbT1A.Text = TermToString(Temp); break;
                     case "Tin2": lbT2A.Text = TermToString(Temp); break;
@@ -602,11 +602,11 @@ namespace TTR01U21
             }
         }
 
-        private void UpdateDinp(DataRow row, Int32? nullable)
+        private void UpdateDinp(DataRow row, Int32? value)
         {
-            if (nullable != null)
+            if (value != null)
             {
-                int data = (int)nullable;
+                int data = (int)value;
                 row["Dinp"] = data;
                 Color BLACK = Color.Black;
                 if ((data & 0x01) != 0) lbD1.BackColor = BLACK;
@@ -618,11 +618,11 @@ namespace TTR01U21
             }
         }
 
-        private void UpdateOutp(DataRow row, Int32? nullable)
+        private void UpdateOutp(DataRow row, Int32? value)
         {
-            if (nullable != null)
+            if (value != null)
             {
-                int data = (int)nullable;
+                int data = (int)value;
                 row["Outp"] = data;
                 Color BLACK = Color.Black;
                 if ((data & 0x0001) != 0) lbOut1.BackColor = BLACK;
@@ -634,15 +634,15 @@ namespace TTR01U21
             }
         }
 
-        private void UpdatePmpn(DataRow row, int? nullable, string rstr)
+        private void UpdatePmpn(DataRow row, int? value, string column)
         {
-            if (nullable != null)
+            if (value != null)
             {
-                int Temp = (int)nullable;
-                row[rstr] = Temp;
+                int Temp = (int)value;
+                row[column] = Temp;
 
                 Label lb = null;
-                switch (rstr)
+                switch (column)
                 {
                     case "Pmp1": lb = lbN1; break;
                     case "Pmp2": lb = lbN2; break;

@@ -721,18 +721,18 @@ namespace TTR01U21
             {
                 DataRow row = dataTable.Rows[i - 1];
 
-                int[] _T = new int[8];
-                int? til;
-                til = row["TAav"] as int?; _T[0] = til.HasValue ? til.Value : TERR;
-                til = row["T1av"] as int?; _T[1] = til.HasValue ? til.Value : TERR;
-                til = row["T2av"] as int?; _T[2] = til.HasValue ? til.Value : TERR;
-                til = row["T3av"] as int?; _T[3] = til.HasValue ? til.Value : TERR;
-                til = row["T4av"] as int?; _T[4] = til.HasValue ? til.Value : TERR;
-                til = row["TBav"] as int?; _T[5] = til.HasValue ? til.Value : TERR;
-                til = row["T5av"] as int?; _T[6] = til.HasValue ? til.Value : TERR;
-                til = row["T6av"] as int?; _T[7] = til.HasValue ? til.Value : TERR;
+                int[] t = new int[8];
+                int? val;
+                val = row["TAav"] as int?; t[0] = val.HasValue ? val.Value : TERR;
+                val = row["T1av"] as int?; t[1] = val.HasValue ? val.Value : TERR;
+                val = row["T2av"] as int?; t[2] = val.HasValue ? val.Value : TERR;
+                val = row["T3av"] as int?; t[3] = val.HasValue ? val.Value : TERR;
+                val = row["T4av"] as int?; t[4] = val.HasValue ? val.Value : TERR;
+                val = row["TBav"] as int?; t[5] = val.HasValue ? val.Value : TERR;
+                val = row["T5av"] as int?; t[6] = val.HasValue ? val.Value : TERR;
+                val = row["T6av"] as int?; t[7] = val.HasValue ? val.Value : TERR;
 
-                mylist.Add(new HrecChartDataStruct((int)row["Date"], _T));
+                mylist.Add(new HrecChartDataStruct((int)row["Date"], t));
             }
 
             mylist.Sort(HrecChrtCtrl.CompareHrecChartDataStruct);

@@ -732,13 +732,13 @@ namespace TTR01U21
 				case (int)Keys.OemMinus: //- Shift
 					ZoomOut();
 					break;
-				case (int)Keys.Left: //left
+				case (int)Keys.Left:
 					ShiftLeft();
 					break;
-				case (int)Keys.Right: //right
+				case (int)Keys.Right:
 					ShiftRight();
 					break;
-				case (int)Keys.Up: //up
+				case (int)Keys.Up:
 					break;
 				case (int)Keys.Separator:
 					break;

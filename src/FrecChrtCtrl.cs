@@ -879,8 +879,8 @@ namespace TTR01U21
                 case (int)Keys.Subtract: case (int)Keys.OemMinus: ZoomOut(); break;
                 case (int)Keys.Left: ShiftLeft(); break;
                 case (int)Keys.Right: ShiftRight(); break;
-                case (int)Keys.Up: break; // up
-                case (int)Keys.Separator: break; // separator
+                case (int)Keys.Up: break;
+                case (int)Keys.Separator: break;
                 case (int)Keys.Oemcomma: break; // <
             }
             if (e.KeyCode == Keys.Return) MarkerSwitch();
